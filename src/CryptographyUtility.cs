@@ -12,12 +12,13 @@ namespace EPiServer.Personalization.Implementation
         {
             if (PersonalizationSettings.Current != null)
             {
-                TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
+                using TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
                 tdes.Key = Encoding.ASCII.GetBytes("REPLACE_WITH_24_CHAR_KEY");
                 tdes.IV = Encoding.ASCII.GetBytes("IV_PLHDR");
 
-                var plainBytes = Encoding.ASCII.GetBytes(plainText);
-                return Convert.ToBase64String(tdes.CreateEncryptor().TransformFinalBlock(plainBytes, 0, plainBytes.Length));
+                var plainBytes = Encoding.UTF8.GetBytes(plainText);
+                using var encryptor = tdes.CreateEncryptor();
+                return Convert.ToBase64String(encryptor.TransformFinalBlock(plainBytes, 0, plainBytes.Length));
             }
             else
             {
@@ -30,10 +31,11 @@ namespace EPiServer.Personalization.Implementation
             if (PersonalizationSettings.Current != null)
             {
                 var cipherBytes = Convert.FromBase64String(cipherText);
-                TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
+                using TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
                 tdes.Key = Encoding.ASCII.GetBytes("REPLACE_WITH_24_CHAR_KEY");
                 tdes.IV = Encoding.ASCII.GetBytes("IV_PLHDR");
-                return Encoding.ASCII.GetString(tdes.CreateDecryptor().TransformFinalBlock(cipherBytes, 0, cipherBytes.Length));
+                using var decryptor = tdes.CreateDecryptor();
+                return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(cipherBytes, 0, cipherBytes.Length));
             }
             else
             {

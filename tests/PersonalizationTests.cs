@@ -20,6 +20,7 @@ namespace EPiServer.Personalization.Tests
             var cipher = CryptographyUtility.Encrypt("secret");
             Assert.NotEqual("secret", cipher);
             Assert.Equal("secret", CryptographyUtility.Decrypt(cipher));
+            Assert.Equal("café", CryptographyUtility.Decrypt(CryptographyUtility.Encrypt("café")));
         }
 
         [Fact]
