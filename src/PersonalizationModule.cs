@@ -1,5 +1,4 @@
 using EPiServer.Shell.Modules;
-using System.Runtime.CompilerServices;
 
 namespace EPiServer.Personalization.Implementation
 {
