@@ -24,7 +24,7 @@ namespace EPiServer.Personalization.Implementation
         public void Save()
         {
             logger.Debug("Save Personalization configurations to Dyanmic Data Store");
-            DynamicDataStoreFactory.Instance.GetStore(typeof(PersonalizationSettings)).Save(this);
+            Store.Save(this);
         }
 
         public static string GenerateNewKey()
